@@ -1,0 +1,6 @@
+namespace Briteza.CommonAccessories
+{
+    public interface IAudioJackProvider
+    {
+    }
+}
